@@ -66,7 +66,7 @@ public class PluginTests
     {
         ServerClient bob = Join("Bob", 0, 0, 0);
         var plugin = new TeleportPlugin();
-        foreach (string message in new[] { "!come", "!ccome", "!ccome bob" })
+        foreach (string message in new[] { "!come", "!come ", "!ccome", "!ccome bob" })
             Assert.Equal(ChatType.ChatNone, plugin.OnSay(message, me));
         Assert.Equal(0f, bob.OriginX);
         Assert.Equal(ChatType.ChatContinue, plugin.OnSay("come here", me));

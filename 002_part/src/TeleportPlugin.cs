@@ -14,7 +14,7 @@ using Addon;  //The Plugin Framework Name
                 
                     if (Message.ToLower().StartsWith("!come"))
                     {
-                        String[] s = Message.Split(' ');
+                        String[] s = Message.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                         if (s.Length > 1)
                         {
                         foreach (ServerClient player in GetClients())
@@ -33,7 +33,7 @@ using Addon;  //The Plugin Framework Name
                     }
                     else if (Message.ToLower().StartsWith("!ccome"))
                     {
-                        String[] cs = Message.Split(' ');
+                        String[] cs = Message.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                         int clientNum;
                         if (cs.Length > 1 && int.TryParse(cs[1], out clientNum))
                         {
