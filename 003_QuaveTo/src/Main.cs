@@ -6,44 +6,44 @@ namespace QuaveTo
     {
         public override ChatType OnSay(string Message, ServerClient Client)
         {
-            string Message2 = Message.ToLower();
-            if (Message2 == "!noclip")
+            string msg = Message.ToLower();
+            if (msg == "!noclip")
             {
                 Client.Other.NoClip = !Client.Other.NoClip;
                 return ChatType.CHAT_EAT;
             }
-            if (Message2 == "!msr unscoped")
+            if (msg == "!msr unscoped")
             {
                 Client.Other.PrimaryWeapon = GetWeapon("iw5_msr_mp_camo11");
                 Client.Ammo.PrimaryAmmoClip = 100;
                 return ChatType.CHAT_EAT;
             }
 
-            if (Message2 == "!barrett unscoped")
+            if (msg == "!barrett unscoped")
             {
                 Client.Other.PrimaryWeapon = GetWeapon("iw5_barrett_mp_camo11");
                 Client.Ammo.PrimaryAmmoClip = 100;
                 return ChatType.CHAT_EAT;
             }
-            if (Message2 == "!l118a unscoped")
+            if (msg == "!l118a unscoped")
             {
                 Client.Other.PrimaryWeapon = GetWeapon("iw5_l96a1_mp_camo11");
                 Client.Ammo.PrimaryAmmoClip = 100;
                 return ChatType.CHAT_EAT;
             }
-            if (Message2 == "!as50 unscoped")
+            if (msg == "!as50 unscoped")
             {
                 Client.Other.PrimaryWeapon = GetWeapon("iw5_as50_mp_camo11");
                 Client.Ammo.PrimaryAmmoClip = 100;
                 return ChatType.CHAT_EAT;
             }
-            if (Message2 == "!dragunov unscoped")
+            if (msg == "!dragunov unscoped")
             {
                 Client.Other.PrimaryWeapon = GetWeapon("iw5_dragunov_mp_camo11");
                 Client.Ammo.PrimaryAmmoClip = 100;
                 return ChatType.CHAT_EAT;
             }
-            if (Message2 == "!rsass unscoped")
+            if (msg == "!rsass unscoped")
             {
                 Client.Other.PrimaryWeapon = GetWeapon("iw5_rsass_mp_camo11");
                 Client.Ammo.PrimaryAmmoClip = 100;
