@@ -39,7 +39,7 @@ using Addon;  //The Plugin Framework Name
                         {
                         foreach (ServerClient player in GetClients())
                         {
-                            if (clientNum == (player.ClientNum))
+                            if (clientNum == player.ClientNum)
                             {
                                 player.OriginX = Client.OriginX;
                                 player.OriginY = Client.OriginY;
